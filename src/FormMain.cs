@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -92,7 +93,8 @@ namespace SendMail
                 // Language code 2052 goes with the gb2312 charsets set on both body parts below.
                 oFields["http://schemas.microsoft.com/cdo/configuration/languagecode"].Value = 2052;
                 //SMTP服务器     
-                oFields["http://schemas.microsoft.com/cdo/configuration/smtpserver"].Value = "smtp.163.com";
+                oFields["http://schemas.microsoft.com/cdo/configuration/smtpserver"].Value = ConfigurationManager.AppSettings["smtpserver"];
+                oFields["http://schemas.microsoft.com/cdo/configuration/smtpserverport"].Value = ConfigurationManager.AppSettings["smtpserverport"];
                 //更新配置  
                 oFields.Update();
                 //主体和 HTMLBody 属性的文本字符集

@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using MimeKit;
+using netDumbster.smtp;
+using Xunit;
+
+namespace SendMail.Tests
+{
+    // One class: the tests share the SMTP port of App.config, so xunit runs them one after another.
+    public class FormMainTests : IDisposable
+    {
+        private const int Port = 2526;
+        private readonly FormMain form = new FormMain();
+
+        public FormMainTests()
+        {
+            form.Show();
+            Control<TextBox>("textBox_To").Text = "to@mail.example";
+            Control<TextBox>("textBox_Subject").Text = "测试邮件";
+            Control<RichTextBox>("richTextBox_MessageBody").Text = "你好 body";
+        }
+
+        public void Dispose()
+        {
+            form.Close();
+        }
+
+        private T Control<T>(string name)
+        {
+            return (T)typeof(FormMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private string Info
+        {
+            get { return Control<Label>("label_Info").Text; }
+        }
+
+        private void ClickSend()
+        {
+            Control<Button>("button_Send").PerformClick();
+        }
+
+        private void JoinSend()
+        {
+            Assert.True(Control<Thread>("threadSending").Join(TimeSpan.FromSeconds(30)));
+        }
+
+        [Fact]
+        public void Start_OpensTheSendMailWindow()
+        {
+            form.Close();
+            Thread main = new Thread(() => typeof(FormMain).Assembly.EntryPoint.Invoke(null, null));
+            main.Start();
+            Form opened = null;
+            for (int i = 0; i < 100 && opened == null; i++)
+            {
+                Thread.Sleep(100);
+                opened = Application.OpenForms.OfType<FormMain>().FirstOrDefault();
+            }
+            Assert.NotNull(opened);
+            Assert.Equal("Send Mail ", opened.Text);
+            opened.Invoke(new Action(opened.Close));
+            Assert.True(main.Join(TimeSpan.FromSeconds(10)));
+        }
+
+        [Fact]
+        public void Send_DeliversTheMail()
+        {
+            using (SimpleSmtpServer server = SimpleSmtpServer.Start(Port))
+            {
+                ClickSend();
+                JoinSend();
+
+                Assert.Equal("已将邮件“ 测试邮件 ”  发送至：to@mail.example", Info);
+                Assert.Equal(1, server.ReceivedEmailCount);
+                MimeMessage mail = MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(server.ReceivedEmail[0].Data)));
+                Assert.Equal("sender@mail.example", mail.From.Mailboxes.Single().Address);
+                Assert.Equal("to@mail.example", mail.To.Mailboxes.Single().Address);
+                Assert.Equal("测试邮件", mail.Subject);
+                TextPart html = mail.BodyParts.OfType<TextPart>().First(part => part.IsHtml);
+                Assert.Equal("gb2312", html.ContentType.Charset);
+                Assert.Equal("<html><body>你好 body</body></html>", html.Text.TrimEnd());
+            }
+        }
+    }
+}
