@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -69,8 +71,11 @@ namespace SendMail.Tests
         }
 
         [Fact]
-        public void Send_DeliversTheMail()
+        public void Send_DeliversTheMailWithItsAttachment()
         {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "attached text");
+            Control<TextBox>("textBox_Attachment").Text = file;
             using (SimpleSmtpServer server = SimpleSmtpServer.Start(Port))
             {
                 ClickSend();
@@ -85,7 +90,58 @@ namespace SendMail.Tests
                 TextPart html = mail.BodyParts.OfType<TextPart>().First(part => part.IsHtml);
                 Assert.Equal("gb2312", html.ContentType.Charset);
                 Assert.Equal("<html><body>你好 body</body></html>", html.Text.TrimEnd());
+                MimePart attachment = (MimePart)mail.Attachments.Single();
+                Assert.Equal(Path.GetFileName(file), attachment.FileName);
+                MemoryStream content = new MemoryStream();
+                attachment.Content.DecodeTo(content);
+                Assert.Equal("attached text", Encoding.UTF8.GetString(content.ToArray()));
             }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void Send_WithAMissingAttachment_SendsNothing()
+        {
+            Control<TextBox>("textBox_Attachment").Text = Path.Combine(Path.GetTempPath(), "no-such-attachment.txt");
+            using (SimpleSmtpServer server = SimpleSmtpServer.Start(Port))
+            {
+                ClickSend();
+                JoinSend();
+
+                Assert.Equal("添加的附件不存在，发送失败！", Info);
+                Assert.Equal(0, server.ReceivedEmailCount);
+            }
+        }
+
+        [Fact]
+        public void Send_WhileSending_RefusesASecondSend_ThenReportsTheFailure()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, Port);
+            listener.Start();
+            ClickSend();
+            TcpClient silent = listener.AcceptTcpClient();
+            Thread first = Control<Thread>("threadSending");
+
+            ClickSend();
+            Assert.Equal("目前正有一邮件发送中", Info);
+            Assert.Same(first, Control<Thread>("threadSending"));
+
+            silent.Close();
+            listener.Stop();
+            JoinSend();
+            Assert.StartsWith("发送邮件“ 测试邮件” 失败:\n", Info);
+        }
+
+        [Fact]
+        public void Cancel_ClearsTheAttachment()
+        {
+            TextBox attachment = Control<TextBox>("textBox_Attachment");
+            attachment.Text = "/tmp/file.txt";
+            LinkLabel cancel = Control<LinkLabel>("linkLabel_AttachmentCanel");
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(cancel, new object[] { new LinkLabelLinkClickedEventArgs(cancel.Links[0]) });
+
+            Assert.Equal("", attachment.Text);
         }
     }
 }
