@@ -85,7 +85,8 @@ namespace CDO
                 mail.SubjectEncoding = mail.BodyEncoding;
                 foreach (string file in attachments)
                 {
-                    // A Content-ID as the .NET Framework gives every attachment; Mono leaves it empty.
+                    // The .NET Framework hands out a Content-ID whenever one is asked for; Mono's stays
+                    // empty, and receivers that read it (netDumbster) then drop the mail.
                     mail.Attachments.Add(new Attachment(file) { ContentId = Guid.NewGuid().ToString() });
                 }
                 client.Send(mail);
