@@ -85,9 +85,9 @@ namespace SendMail
                 oFields["http://schemas.microsoft.com/cdo/configuration/smtpaccountname"].Value =
                     "sender@mail.example";
                 oFields["http://schemas.microsoft.com/cdo/configuration/sendusername"].Value =
-                    "sender";
+                    ConfigurationManager.AppSettings["sendusername"];
                 oFields["http://schemas.microsoft.com/cdo/configuration/sendpassword"].Value =
-                    "YOUR_PASSWORD";
+                    ConfigurationManager.AppSettings["sendpassword"];
                 //SMTP客户端验证   
                 oFields["http://schemas.microsoft.com/cdo/configuration/smtpauthenticate"].Value = 1;
                 // Language code 2052 goes with the gb2312 charsets set on both body parts below.

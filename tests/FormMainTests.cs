@@ -130,6 +130,10 @@ namespace SendMail.Tests
             listener.Stop();
             JoinSend();
             Assert.StartsWith("发送邮件“ 测试邮件” 失败:\n", Info);
+            // The account comes from the settings, which the tests' App.config sets.
+            CDO.Message failed = Control<CDO.Message>("oMsg");
+            Assert.Equal("tester", failed.Configuration.Fields["http://schemas.microsoft.com/cdo/configuration/sendusername"].Value);
+            Assert.Equal("test-password", failed.Configuration.Fields["http://schemas.microsoft.com/cdo/configuration/sendpassword"].Value);
         }
 
         [Fact]
