@@ -20,10 +20,6 @@ namespace SendMail
         public FormMain()
         {
             InitializeComponent();
-            // Lets the worker thread write label_Info and read the text boxes directly; if this is
-            // removed, those accesses from SendMail throw InvalidOperationException under the
-            // debugger.
-            Control.CheckForIllegalCrossThreadCalls = false;
         }
 
         private void button_Send_Click(object sender, EventArgs e)
@@ -41,22 +37,30 @@ namespace SendMail
             threadSending.Start();
         }
         /// <summary>
-        /// Runs on threadSending, not the UI thread. Every exit sets label_Info: blue while
-        /// sending, red on a missing attachment or exception, green on success.
+        /// Runs on threadSending, not the UI thread, so it reaches the controls through
+        /// InvokeOnForm. Every exit sets label_Info: blue while sending, red on a missing
+        /// attachment or exception, green on success.
         /// </summary>
         private void SendMail()
         {
-            label_Info.ForeColor = Color.Blue;
-            label_Info.Text = "正发送邮件“ " + textBox_Subject.Text + "”";
+            InvokeOnForm(delegate
+            {
+                label_Info.ForeColor = Color.Blue;
+                label_Info.Text = "正发送邮件“ " + textBox_Subject.Text + "”";
+            });
             try
             {
                 oMsg = new MessageClass();
-                oMsg.From = textBox_Form.Text;
-                oMsg.To = textBox_To.Text;
-                oMsg.Subject =textBox_Subject.Text;
-                oMsg.HTMLBody = "<html><body>"+richTextBox_MessageBody.Text+"</body></html>";  
-                //添加附件  
-                string attach = textBox_Attachment.Text.Trim();
+                string attach = null;
+                InvokeOnForm(delegate
+                {
+                    oMsg.From = textBox_Form.Text;
+                    oMsg.To = textBox_To.Text;
+                    oMsg.Subject =textBox_Subject.Text;
+                    oMsg.HTMLBody = "<html><body>"+richTextBox_MessageBody.Text+"</body></html>";  
+                    //添加附件  
+                    attach = textBox_Attachment.Text.Trim();
+                });
                 if (!string.IsNullOrEmpty(attach))
                 {
                     if (File.Exists(attach))
@@ -65,8 +69,11 @@ namespace SendMail
                     }
                     else
                     { 
-                        label_Info.ForeColor = Color.Red;
-                        label_Info.Text = "添加的附件不存在，发送失败！";
+                        InvokeOnForm(delegate
+                        {
+                            label_Info.ForeColor = Color.Red;
+                            label_Info.Text = "添加的附件不存在，发送失败！";
+                        });
                         // Returns before any configuration or Send, so nothing is sent when the
                         // attachment path does not exist.
                         return; 
@@ -114,15 +121,36 @@ namespace SendMail
             }
             catch (Exception ex)
             {
-                label_Info.ForeColor = Color.Red;
-                label_Info.Text = "发送邮件“ "+textBox_Subject.Text+"” 失败:\n"+ex.Message;
+                InvokeOnForm(delegate
+                {
+                    label_Info.ForeColor = Color.Red;
+                    label_Info.Text = "发送邮件“ "+textBox_Subject.Text+"” 失败:\n"+ex.Message;
+                });
                 return;
             }
-            label_Info.ForeColor = Color.Green;
-            label_Info.Text = "已将邮件“ "+textBox_Subject.Text+" ”  发送至：" + textBox_To.Text;
+            InvokeOnForm(delegate
+            {
+                label_Info.ForeColor = Color.Green;
+                label_Info.Text = "已将邮件“ "+textBox_Subject.Text+" ”  发送至：" + textBox_To.Text;
+            });
             // Reached only after a successful Send. On failure oMsg keeps the last message.
             oMsg = null;
             
+        }
+
+        /// <summary>
+        /// Runs action on the window's thread, which owns the controls. A window closed while a
+        /// send runs can no longer be invoked; the send then ends without showing its result.
+        /// </summary>
+        private void InvokeOnForm(MethodInvoker action)
+        {
+            try
+            {
+                Invoke(action);
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void linkLabel_View_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -47,9 +47,16 @@ namespace SendMail.Tests
             Control<Button>("button_Send").PerformClick();
         }
 
+        // The send thread shows its progress through the form's thread, so this thread pumps
+        // messages while it waits.
         private void JoinSend()
         {
-            Assert.True(Control<Thread>("threadSending").Join(TimeSpan.FromSeconds(30)));
+            Thread sending = Control<Thread>("threadSending");
+            for (int i = 0; i < 3000 && !sending.Join(10); i++)
+            {
+                Application.DoEvents();
+            }
+            Assert.False(sending.IsAlive);
         }
 
         [Fact]
@@ -76,11 +83,15 @@ namespace SendMail.Tests
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "attached text");
             Control<TextBox>("textBox_Attachment").Text = file;
+            Label info = Control<Label>("label_Info");
+            bool offThread = false;
+            info.TextChanged += delegate { offThread |= info.InvokeRequired; };
             using (SimpleSmtpServer server = SimpleSmtpServer.Start(Port))
             {
                 ClickSend();
                 JoinSend();
 
+                Assert.False(offThread);
                 Assert.Equal("已将邮件“ 测试邮件 ”  发送至：to@mail.example", Info);
                 Assert.Equal(1, server.ReceivedEmailCount);
                 MimeMessage mail = MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(server.ReceivedEmail[0].Data)));
@@ -119,6 +130,10 @@ namespace SendMail.Tests
             TcpListener listener = new TcpListener(IPAddress.Loopback, Port);
             listener.Start();
             ClickSend();
+            while (!listener.Pending())
+            {
+                Application.DoEvents();
+            }
             TcpClient silent = listener.AcceptTcpClient();
             Thread first = Control<Thread>("threadSending");
 
