@@ -111,18 +111,20 @@ namespace SendMail
                 // msgStream is kept in a field so timer_Sending_Tick can see it once sending has
                 // started.
                 msgStream = oMsg.GetStream();
-                // The timer runs only around the blocking Send call, refreshing the blue status
-                // each 1000 ms tick. If Send throws, the catch block does not stop it.
-                timer_Sending.Start();
+                // The timer runs on the window's thread, only around the blocking Send call,
+                // refreshing the blue status each 1000 ms tick. If Send throws, the catch block
+                // stops it.
+                InvokeOnForm(delegate { timer_Sending.Start(); });
                 //发送
                 oMsg.Send();
-                timer_Sending.Stop();
+                InvokeOnForm(delegate { timer_Sending.Stop(); });
 
             }
             catch (Exception ex)
             {
                 InvokeOnForm(delegate
                 {
+                    timer_Sending.Stop();
                     label_Info.ForeColor = Color.Red;
                     label_Info.Text = "发送邮件“ "+textBox_Subject.Text+"” 失败:\n"+ex.Message;
                 });
@@ -169,8 +171,7 @@ namespace SendMail
         private void timer_Sending_Tick(object sender, EventArgs e)
         {
 
-            // Rewrites the same status each tick, so a red failure text set after an exception is
-            // overwritten while the timer keeps running.
+            // Rewrites the blue sending status each tick while Send runs.
             label_Info.ForeColor = Color.Blue;
             label_Info.Text = "正发送邮件“ "+textBox_Subject.Text+"”";
             if (msgStream != null)
