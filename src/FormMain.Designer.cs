@@ -30,8 +30,8 @@ namespace SendMail
             this.button_Send = new System.Windows.Forms.Button();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.timer_Sending = new System.Windows.Forms.Timer(this.components);
-            this.textBox_Form = new System.Windows.Forms.TextBox();
-            this.label_Form = new System.Windows.Forms.Label();
+            this.textBox_From = new System.Windows.Forms.TextBox();
+            this.label_From = new System.Windows.Forms.Label();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -43,8 +43,8 @@ namespace SendMail
             this.panel1.Controls.Add(this.textBox_Attachment);
             this.panel1.Controls.Add(this.label_Attachment);
             this.panel1.Controls.Add(this.label_Info);
-            this.panel1.Controls.Add(this.textBox_Form);
-            this.panel1.Controls.Add(this.label_Form);
+            this.panel1.Controls.Add(this.textBox_From);
+            this.panel1.Controls.Add(this.label_From);
             this.panel1.Controls.Add(this.textBox_To);
             this.panel1.Controls.Add(this.lable_To);
             this.panel1.Location = new System.Drawing.Point(-7, -3);
@@ -153,22 +153,22 @@ namespace SendMail
             this.timer_Sending.Interval = 1000;
             this.timer_Sending.Tick += new System.EventHandler(this.timer_Sending_Tick);
             // 
-            // textBox_Form
+            // textBox_From
             // 
-            this.textBox_Form.Location = new System.Drawing.Point(64, 47);
-            this.textBox_Form.Name = "textBox_Form";
-            this.textBox_Form.Size = new System.Drawing.Size(208, 21);
-            this.textBox_Form.TabIndex = 3;
-            this.textBox_Form.Text = "sender@mail.example";
+            this.textBox_From.Location = new System.Drawing.Point(64, 47);
+            this.textBox_From.Name = "textBox_From";
+            this.textBox_From.Size = new System.Drawing.Size(208, 21);
+            this.textBox_From.TabIndex = 3;
+            this.textBox_From.Text = "sender@mail.example";
             // 
-            // label_Form
+            // label_From
             // 
-            this.label_Form.AutoSize = true;
-            this.label_Form.Location = new System.Drawing.Point(19, 56);
-            this.label_Form.Name = "label_Form";
-            this.label_Form.Size = new System.Drawing.Size(41, 12);
-            this.label_Form.TabIndex = 2;
-            this.label_Form.Text = "发件人";
+            this.label_From.AutoSize = true;
+            this.label_From.Location = new System.Drawing.Point(19, 56);
+            this.label_From.Name = "label_From";
+            this.label_From.Size = new System.Drawing.Size(41, 12);
+            this.label_From.TabIndex = 2;
+            this.label_From.Text = "发件人";
             // 
             // FormMain
             // 
@@ -206,7 +206,7 @@ namespace SendMail
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.LinkLabel linkLabel_AttachmentCanel;
         private System.Windows.Forms.Timer timer_Sending;
-        private System.Windows.Forms.TextBox textBox_Form;
-        private System.Windows.Forms.Label label_Form;
+        private System.Windows.Forms.TextBox textBox_From;
+        private System.Windows.Forms.Label label_From;
     }
 }

@@ -54,7 +54,7 @@ namespace SendMail
                 string attach = null;
                 InvokeOnForm(delegate
                 {
-                    oMsg.From = textBox_Form.Text;
+                    oMsg.From = textBox_From.Text;
                     oMsg.To = textBox_To.Text;
                     oMsg.Subject =textBox_Subject.Text;
                     oMsg.HTMLBody = "<html><body>"+richTextBox_MessageBody.Text+"</body></html>";  
