@@ -17,13 +17,13 @@ namespace SendMail
         {
             this.components = new System.ComponentModel.Container();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.linkLabel_AttachmentCanel = new System.Windows.Forms.LinkLabel();
+            this.linkLabel_AttachmentCancel = new System.Windows.Forms.LinkLabel();
             this.linkLabel_View = new System.Windows.Forms.LinkLabel();
             this.textBox_Attachment = new System.Windows.Forms.TextBox();
             this.label_Attachment = new System.Windows.Forms.Label();
             this.label_Info = new System.Windows.Forms.Label();
             this.textBox_To = new System.Windows.Forms.TextBox();
-            this.lable_To = new System.Windows.Forms.Label();
+            this.label_To = new System.Windows.Forms.Label();
             this.textBox_Subject = new System.Windows.Forms.TextBox();
             this.label_Subject = new System.Windows.Forms.Label();
             this.richTextBox_MessageBody = new System.Windows.Forms.RichTextBox();
@@ -38,7 +38,7 @@ namespace SendMail
             // panel1
             // 
             this.panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.panel1.Controls.Add(this.linkLabel_AttachmentCanel);
+            this.panel1.Controls.Add(this.linkLabel_AttachmentCancel);
             this.panel1.Controls.Add(this.linkLabel_View);
             this.panel1.Controls.Add(this.textBox_Attachment);
             this.panel1.Controls.Add(this.label_Attachment);
@@ -46,22 +46,22 @@ namespace SendMail
             this.panel1.Controls.Add(this.textBox_From);
             this.panel1.Controls.Add(this.label_From);
             this.panel1.Controls.Add(this.textBox_To);
-            this.panel1.Controls.Add(this.lable_To);
+            this.panel1.Controls.Add(this.label_To);
             this.panel1.Location = new System.Drawing.Point(-7, -3);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(569, 118);
             this.panel1.TabIndex = 0;
             // 
-            // linkLabel_AttachmentCanel
+            // linkLabel_AttachmentCancel
             // 
-            this.linkLabel_AttachmentCanel.AutoSize = true;
-            this.linkLabel_AttachmentCanel.Location = new System.Drawing.Point(386, 88);
-            this.linkLabel_AttachmentCanel.Name = "linkLabel_AttachmentCanel";
-            this.linkLabel_AttachmentCanel.Size = new System.Drawing.Size(29, 12);
-            this.linkLabel_AttachmentCanel.TabIndex = 7;
-            this.linkLabel_AttachmentCanel.TabStop = true;
-            this.linkLabel_AttachmentCanel.Text = "取消";
-            this.linkLabel_AttachmentCanel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_AttachmentCanel_LinkClicked);
+            this.linkLabel_AttachmentCancel.AutoSize = true;
+            this.linkLabel_AttachmentCancel.Location = new System.Drawing.Point(386, 88);
+            this.linkLabel_AttachmentCancel.Name = "linkLabel_AttachmentCancel";
+            this.linkLabel_AttachmentCancel.Size = new System.Drawing.Size(29, 12);
+            this.linkLabel_AttachmentCancel.TabIndex = 7;
+            this.linkLabel_AttachmentCancel.TabStop = true;
+            this.linkLabel_AttachmentCancel.Text = "取消";
+            this.linkLabel_AttachmentCancel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_AttachmentCancel_LinkClicked);
             // 
             // linkLabel_View
             // 
@@ -105,14 +105,14 @@ namespace SendMail
             this.textBox_To.Size = new System.Drawing.Size(208, 21);
             this.textBox_To.TabIndex = 1;
             // 
-            // lable_To
+            // label_To
             // 
-            this.lable_To.AutoSize = true;
-            this.lable_To.Location = new System.Drawing.Point(17, 26);
-            this.lable_To.Name = "lable_To";
-            this.lable_To.Size = new System.Drawing.Size(41, 12);
-            this.lable_To.TabIndex = 0;
-            this.lable_To.Text = "收件人";
+            this.label_To.AutoSize = true;
+            this.label_To.Location = new System.Drawing.Point(17, 26);
+            this.label_To.Name = "label_To";
+            this.label_To.Size = new System.Drawing.Size(41, 12);
+            this.label_To.TabIndex = 0;
+            this.label_To.Text = "收件人";
             // 
             // textBox_Subject
             // 
@@ -194,7 +194,7 @@ namespace SendMail
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.TextBox textBox_To;
-        private System.Windows.Forms.Label lable_To;
+        private System.Windows.Forms.Label label_To;
         private System.Windows.Forms.TextBox textBox_Attachment;
         private System.Windows.Forms.Label label_Attachment;
         private System.Windows.Forms.Label label_Info;
@@ -204,7 +204,7 @@ namespace SendMail
         private System.Windows.Forms.RichTextBox richTextBox_MessageBody;
         private System.Windows.Forms.Button button_Send;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
-        private System.Windows.Forms.LinkLabel linkLabel_AttachmentCanel;
+        private System.Windows.Forms.LinkLabel linkLabel_AttachmentCancel;
         private System.Windows.Forms.Timer timer_Sending;
         private System.Windows.Forms.TextBox textBox_From;
         private System.Windows.Forms.Label label_From;

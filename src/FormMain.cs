@@ -163,7 +163,7 @@ namespace SendMail
             }
         }
 
-        private void linkLabel_AttachmentCanel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabel_AttachmentCancel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             textBox_Attachment.Clear();
         }

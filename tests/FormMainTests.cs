@@ -156,7 +156,7 @@ namespace SendMail.Tests
         {
             TextBox attachment = Control<TextBox>("textBox_Attachment");
             attachment.Text = "/tmp/file.txt";
-            LinkLabel cancel = Control<LinkLabel>("linkLabel_AttachmentCanel");
+            LinkLabel cancel = Control<LinkLabel>("linkLabel_AttachmentCancel");
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(cancel, new object[] { new LinkLabelLinkClickedEventArgs(cancel.Links[0]) });
 
