@@ -32,8 +32,7 @@ namespace SendMail
                 label_Info.Text = "目前正有一邮件发送中";
                 return;
             }
-            ThreadStart start = new ThreadStart(SendMail);
-            threadSending = new Thread(start);
+            threadSending = new Thread(SendMail);
             threadSending.Start();
         }
         /// <summary>
@@ -79,10 +78,8 @@ namespace SendMail
                         return; 
                     }
                 }
-                IConfiguration iConfg = oMsg.Configuration;
-
                 //Configuration 配置
-                ADODB.Fields oFields = iConfg.Fields;
+                ADODB.Fields oFields = oMsg.Configuration.Fields;
                 //发送服务    
                 oFields["http://schemas.microsoft.com/cdo/configuration/sendusing"].Value = 2;//cdoSendUsingPort   
                 //发件人地址    

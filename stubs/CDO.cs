@@ -9,12 +9,7 @@ using System.Text;
 
 namespace CDO
 {
-    public interface IConfiguration
-    {
-        ADODB.Fields Fields { get; }
-    }
-
-    public class Configuration : IConfiguration
+    public class Configuration
     {
         private readonly ADODB.Fields fields = new ADODB.Fields();
 
